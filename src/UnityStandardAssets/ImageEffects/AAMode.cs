@@ -1,0 +1,16 @@
+namespace UnityStandardAssets.ImageEffects
+{
+    /// <summary>
+    /// Selects which anti-aliasing algorithm the image effect runs.
+    /// </summary>
+    public enum AAMode
+    {
+        FXAA2,
+        FXAA3Console,
+        FXAA1PresetA,
+        FXAA1PresetB,
+        NFAA,
+        SSAA,
+        DLAA
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class destroyafter : MonoBehaviour {
+	void Start () {
+	}
+	
+	void Update () {
+
+	
+	}
+
+}
