@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class FireBackTest : MonoBehaviour {
+	public static bool isHitBody;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Triggerlevelfail : MonoBehaviour {
+	// Set when the blast goes off.
+	public static bool blastactive;
+}
