@@ -45,7 +45,6 @@ public class MyMenu : MonoBehaviour {
     private void Awake() //Initialization of variables
     {
         PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins"));
-        PlayerPrefs.SetInt("sound", 1);
         // The AudioSource on this object plays the menu clip. The Sound handler toggles it later.
         source = transform.GetComponent<AudioSource>();
         if (PlayerPrefs.GetInt("sound", -1) == -1)
@@ -208,7 +207,7 @@ public class MyMenu : MonoBehaviour {
 			Map4Levels.SetActive(true);
             Map5Levels.SetActive(false);
             Map6Levels.SetActive(false);
-			mode_3.SetActive(true);
+			mode_5.SetActive(true);
         	mode_4.SetActive(true);
             Complete = 0;
         }
@@ -225,7 +224,7 @@ public class MyMenu : MonoBehaviour {
             Map4Levels.SetActive(false);
             Map6Levels.SetActive(false);
 			Map5Levels.SetActive(true);
-			mode_3.SetActive(true);
+			mode_5.SetActive(true);
         	mode_4.SetActive(true);
             Complete = 0;
         }
