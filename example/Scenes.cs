@@ -64,7 +64,7 @@ public static class Scenes
 		Fill (Add<loaddelay> ("loaddelay"), "instruction");
 
 		MuzzleFlash flash = Add<MuzzleFlash> ("MuzzleFlash");
-		flash.Speed = 2;
+		flash.Speed = 1.6f;
 		flash.gameObject.AddComponent<Light> ();
 		RagdollForce ragdoll = Add<RagdollForce> ("ragdoll");
 		ragdoll.startingVelocity = new Vector3 (0, 2, -3);
