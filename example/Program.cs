@@ -64,10 +64,8 @@ public static class Program
 			default:
 				return "no such command: " + words [0] + " (click, key, wait, set, show, quit)";
 			}
-		} catch (Exception e) when (e is not TargetInvocationException) {
-			return "can't run \"" + line + "\": " + e.Message;
-		} catch (TargetInvocationException e) {
-			return "\"" + line + "\" failed: " + e.InnerException.Message;
+		} catch (Exception e) {
+			return "can't run \"" + line + "\": " + (e is TargetInvocationException ? e.InnerException : e).Message;
 		}
 	}
 

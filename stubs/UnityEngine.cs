@@ -76,7 +76,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int childCount => children.Count;
 		public Transform GetChild (int index) => children [index];
 
 		public void LookAt (Transform target)
@@ -438,7 +437,6 @@ namespace UnityEngine.UI
 
 	public class Slider : Behaviour
 	{
-		public float value;
 	}
 
 	public class Button : Behaviour
