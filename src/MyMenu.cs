@@ -385,10 +385,14 @@ public class MyMenu : MonoBehaviour {
 			}
 		}
         // Each Escape press flips isQuit. The first press shows the exit panel, the next one
-        // returns to the main menu, and the ad calls run on every press.
+        // returns to the main menu with its coin panel, and the ad calls run on every press.
         if (Input.GetKeyUp(KeyCode.Escape))
         { 
 			Main_Menu.SetActive(isQuit);
+			if(isQuit)
+			{
+				Coinspanel.SetActive(true);
+			}
 			Map_Menu.SetActive(false);
 			Store_Menu.SetActive(false);
 			Exit_Menu.SetActive(!isQuit);
@@ -473,6 +477,7 @@ public class MyMenu : MonoBehaviour {
 			Store_Menu.SetActive(false);
             Coinspanel.SetActive(false);
 			Exit_Menu.SetActive(true);
+			isQuit=true;
 	}
 	public void Map1levels(int i)
 	{
@@ -735,6 +740,7 @@ public class MyMenu : MonoBehaviour {
 				PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins")-500);
 				PlayerPrefs.SetInt("Weapon1",1);
 				buy1btn.SetActive(false);
+				Coins.text=PlayerPrefs.GetInt("TotalCoins").ToString();
 			}
 	}
 	public void buy2()
@@ -745,6 +751,7 @@ public class MyMenu : MonoBehaviour {
 				PlayerPrefs.SetInt("TotalCoins",PlayerPrefs.GetInt("TotalCoins")-700);
 				PlayerPrefs.SetInt("Weapon2",1);
 				buy2btn.SetActive(false);
+				Coins.text=PlayerPrefs.GetInt("TotalCoins").ToString();
 			}
 	}
 

@@ -466,10 +466,15 @@ if (MyMenu.levelsno==1)
 
 
         }
-        // Escape toggles pause, but not once the game is over.
+        // Escape toggles pause, but not once the game is over. Leaving the pause goes through
+        // Resumes, as the resume button does.
         if (Input.GetKeyUp(KeyCode.Escape) && !isGameOver)
         {
             isPause = !isPause;
+            if (isPause == false)
+            {
+                Resumes();
+            }
         }
         if (isPause == false && isLevelComplete == false && isGameOver == false)
 

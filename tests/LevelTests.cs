@@ -119,6 +119,12 @@ public class LevelTests : GameTest
 		Assert.Equal (1, Time.timeScale);
 		Run ("click ScoreManager.CallPause", "wait 0.1");
 		Assert.True (Active ("Level_Pause"));
+		AdService.onScreen.Clear ();
+		Run ("key Escape", "wait 0.1");
+		Assert.False (Active ("Level_Pause"));
+		Assert.Equal (1, Time.timeScale);
+		Run ("key Escape", "wait 0.1");
+		Assert.Equal ("Unity Ads", Ad ("full screen"));
 	}
 
 	[Fact]
