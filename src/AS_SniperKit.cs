@@ -1,4 +1,3 @@
-using UnityEngine;
 /// <summary>
 /// Shared AS_Environment holder, which stays null until some code assigns it.
 /// </summary>

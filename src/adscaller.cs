@@ -1,5 +1,4 @@
 using UnityEngine;
-using GoogleMobileAds.Api;
 
 /// <summary>
 /// Forwards UI button presses to the shared AdsManager instance, one ad network per method.

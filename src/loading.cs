@@ -1,5 +1,4 @@
 using UnityEngine;
-using GoogleMobileAds.Api;
 public class loading : MonoBehaviour {
 
 	void Start () {

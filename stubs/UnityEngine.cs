@@ -444,17 +444,3 @@ namespace UnityEngine.UI
 		public bool interactable = true;
 	}
 }
-
-namespace UnityEngine.SceneManagement
-{
-	public static class SceneManager
-	{
-	}
-}
-
-namespace UnityEngine.SocialPlatforms
-{
-	public interface ISocialPlatform
-	{
-	}
-}
