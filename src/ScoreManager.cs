@@ -548,7 +548,7 @@ if (MyMenu.levelsno==1)
 
 			CoinsTxt.text=Score.ToString();
 			// Best distance is floored, so 99.9 shows as 99.
-			BestTxt.text= Mathf.Floor(BestDistance) + ("  M").ToString();
+			BestTxt.text= Mathf.Floor(BestDistance) + "  M";
 			TargetTxt.text= Targets+"/" + TotalTargets.ToString();
 			if ((MyMenu.levels4no >= 1) || (MyMenu.levels5no >= 1)) {
 				TimeTxt.text = "Time:" + displayMinutes.ToString ();

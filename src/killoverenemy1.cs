@@ -27,8 +27,6 @@ public class killoverenemy1 : MonoBehaviour {
 
 		
 		transform.LookAt(player);
-		Quaternion rotation = Quaternion.LookRotation(player.position - transform.position);
-		Vector3 v = player.position - transform.position;
 		
 		GetComponent<Animation>().CrossFade(clip.name,0.5f,PlayMode.StopAll);
 
